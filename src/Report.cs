@@ -25,8 +25,11 @@ class Report
         Console.WriteLine("-------------------------------------------------------------");
         Console.WriteLine();
 
-        // opens the CSV in the default app that is set for csv when the test is finished.
-        Process.Start(new ProcessStartInfo(filePath) { UseShellExecute = true });
+        // opens a copy of the CSV in the default app that is set for csv when the test is finished,
+        // as that app may lock the file it opens and the next test still appends to the log.
+        string openedPath = Path.Combine(Path.GetTempPath(), $"performance_test_{Guid.NewGuid():N}.csv");
+        File.Copy(filePath, openedPath);
+        Process.Start(new ProcessStartInfo(openedPath) { UseShellExecute = true });
 
     }
     

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
+using System.Threading;
 using Xunit;
 
 // One class, so the tests that write performance_test.csv in the working folder run one at a time.
@@ -32,15 +33,29 @@ public class ConsoleProgramTests
     }
 
     [Fact]
-    public void ReportKeepsEarlierRows()
+    public void ReportKeepsEarlierRowsWhileTheOpenedLogIsLocked()
     {
-        string dir = InFreshFolder(() =>
+        // An opener that, like some CSV apps, keeps the file it opens locked, and says when it has.
+        string bin = Directory.CreateTempSubdirectory().FullName, opener = Path.Combine(bin, "xdg-open");
+        File.WriteAllText(opener, $"#!/bin/sh\nflock -x \"$1\" sh -c 'touch {bin}/locked; sleep 5' &\n");
+        File.SetUnixFileMode(opener, UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
+        string path = Environment.GetEnvironmentVariable("PATH");
+        Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+        string dir;
+        try
         {
-            File.WriteAllText("performance_test.csv", "CPU Test,1 ms,CPU-intensive calculations\n\n");
-            Report.WriteReport("Memory Test", "2 MB", "500MB memory allocation");
-        });
+            dir = InFreshFolder(() =>
+            {
+                File.WriteAllText("performance_test.csv", "CPU Test,1 ms,CPU-intensive calculations\n\n");
+                Report.WriteReport("Memory Test", "2 MB", "500MB memory allocation");
+                Assert.True(SpinWait.SpinUntil(() => File.Exists(Path.Combine(bin, "locked")), 5000));
+                Report.WriteReport("Write and Read 100 MB", "Disk Write Time: 3 ms", "Disk Read Time: 4 ms");
+            });
+        }
+        finally { Environment.SetEnvironmentVariable("PATH", path); }
 
-        Assert.Equal("CPU Test,1 ms,CPU-intensive calculations\n\nMemory Test,2 MB,500MB memory allocation\n\n",
+        Assert.Equal("CPU Test,1 ms,CPU-intensive calculations\n\nMemory Test,2 MB,500MB memory allocation\n\n" +
+            "Write and Read 100 MB,Disk Write Time: 3 ms,Disk Read Time: 4 ms\n\n",
             File.ReadAllText(Path.Combine(dir, "performance_test.csv")));
     }
 }
