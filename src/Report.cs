@@ -14,7 +14,7 @@ class Report
 
         // append saves it to the file so previous tests are not erased
         // writes it to permentently file so it can show past tests being run
-        File.AppendAllText("performance_test.csv", csvrow);
+        File.AppendAllText(filePath, csvrow);
 
         // Adds a blank line after each row.
         File.AppendAllText(filePath, "\n");
