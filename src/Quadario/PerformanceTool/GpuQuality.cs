@@ -10,9 +10,8 @@ namespace Quadario.PerformanceTool {
 
         public void LoadGpuData() {
             TextAsset content  = Resources.Load<TextAsset>("PerformanceTool/Data/GPU");
-            var contentStr = content.text;
 
-            string[] lines = contentStr.Split('\n');
+            string[] lines = content.text.Split('\n');
             // Drops the header row and the last element, which is empty when the file ends with a
             // newline.
             lines = lines.Skip(1).Take(lines.Length - 2).ToArray();
@@ -22,9 +21,8 @@ namespace Quadario.PerformanceTool {
             {
                 // Only the text before the first tab is used; fields are name, memory, cores, and
                 // fewer than three throws.
-                var tmpArr = lineStr.Split('\t')[0].Split(',');
-                var tmpGpu = new GPU(tmpArr[0], tmpArr[1], tmpArr[2]);
-                GPUList.Add(tmpGpu);
+                var fields = lineStr.Split('\t')[0].Split(',');
+                GPUList.Add(new GPU(fields[0], fields[1], fields[2]));
             }
 
         }
